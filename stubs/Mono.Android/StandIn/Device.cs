@@ -66,6 +66,10 @@ namespace StandIn
 				Dialogs.Clear ();
 			lock (Granted)
 				Granted.Clear ();
+			lock (Bridges)
+				Bridges.Clear ();
+			lock (media)
+				media.Clear ();
 			while (queue.TryTake (out _)) {
 			}
 			uiThread = Thread.CurrentThread;
@@ -312,6 +316,68 @@ namespace StandIn
 			}
 			RunOnUiThread (() => capture (photoPath));
 			return true;
+		}
+	
+		// The media store: files of the device by content URI (content://media/external/<kind>/media/<id>).
+
+		static readonly List<string> media = new List<string> ();
+
+		public static Android.Net.Uri AddMedia (string kind, string path)
+		{
+			lock (media) {
+				media.Add (path);
+				return Android.Net.Uri.Parse ($"content://media/external/{kind}/media/{media.Count}");
+			}
+		}
+
+		public static string MediaPath (Android.Net.Uri uri)
+		{
+			if (uri?.Scheme == "file")
+				return uri.Path;
+			lock (media)
+				return uri?.Authority == "media" && int.TryParse (uri.LastPathSegment, out var id) && id >= 1 && id <= media.Count ? media [id - 1] : null;
+		}
+
+		// The user hands back a file (a photo, a video, a picked file) to what waits for one: the
+		// camera, a capture intent (written to its output) or a picker (a new media URI).
+		public static bool HandBack (string path)
+		{
+			if (AnswerCapture (path))
+				return true;
+			var started = LastStarted (i => i.Action == "android.media.action.IMAGE_CAPTURE" || i.Action == "android.media.action.VIDEO_CAPTURE"
+				|| i.Action == Intent.ActionPick || i.Action == Intent.ActionGetContent);
+			if (started == null)
+				return false;
+			var intent = started.Intent;
+			var output = intent.GetParcelableExtra ("output") as Android.Net.Uri;
+			Intent data = null;
+			if (output != null)
+				File.Copy (path, MediaPath (output), true);
+			if (intent.Action != "android.media.action.IMAGE_CAPTURE") {
+				var type = intent.Type ?? "";
+				var kind = type.StartsWith ("image") || intent.Action == "android.media.action.IMAGE_CAPTURE" ? "images" : type.StartsWith ("audio") ? "audio"
+					: type.StartsWith ("video") || intent.Action == "android.media.action.VIDEO_CAPTURE" ? "video" : "files";
+				data = new Intent ().SetData (output ?? AddMedia (kind, Path.GetFullPath (path)));
+			}
+			return AnswerStarted (Result.Ok, data, started.RequestCode);
+		}
+
+		// Objects that the page's script can call, by name (WebView.AddJavascriptInterface).
+		public static readonly Dictionary<string, object> Bridges = new Dictionary<string, object> ();
+
+		// The page calls a bridge method, as the script engine does: on its own thread.
+		public static System.Threading.Tasks.Task CallBridge (string name, string method, params object[] args)
+		{
+			object bridge;
+			lock (Bridges)
+				if (!Bridges.TryGetValue (name, out bridge))
+					throw new KeyNotFoundException ("no page bridge named " + name);
+			var target = bridge.GetType ().GetMethods ().FirstOrDefault (m =>
+				m.GetCustomAttributes (typeof (Java.Interop.ExportAttribute), false).Cast<Java.Interop.ExportAttribute> ().Any (e => e.Name == method)
+				&& m.GetParameters ().Length == args.Length)
+				?? throw new MissingMethodException ("the page bridge has no method " + method);
+			var values = target.GetParameters ().Select ((p, i) => Convert.ChangeType (args [i], p.ParameterType, System.Globalization.CultureInfo.InvariantCulture)).ToArray ();
+			return System.Threading.Tasks.Task.Run (() => target.Invoke (bridge, values));
 		}
 	}
 }
