@@ -47,7 +47,7 @@ namespace talvario.app.com
                 String result = client.DownloadString(url);
                 VersionResult versionResult=JsonConvert.DeserializeObject<VersionResult>(result);
                 loadUrl = versionResult.downloadlink;
-                if(versionResult.version >= curVerion) { 
+                if(versionResult.version > curVerion) { 
                     updateConfirm();
                 }
             }

@@ -55,6 +55,7 @@ namespace talvario.app.com
             initWebView();
             initLocation();
             initPermission();
+            initAppUpdate();
         }
 
         void initRunTime()

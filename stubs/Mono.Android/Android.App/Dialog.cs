@@ -38,6 +38,6 @@ namespace Android.App
 		}
 
 		// What the user sees of it.
-		protected virtual string Describe () => GetType ().Name;
+		protected virtual string Describe () => string.Join (" | ", Parts ());
 	}
 }

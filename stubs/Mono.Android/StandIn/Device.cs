@@ -30,6 +30,8 @@ namespace StandIn
 		public static double Longitude = 114.057868;
 		public static int LocationErrorCode;
 		public static readonly HashSet<string> Granted = new HashSet<string> ();
+		// Permissions that the user denied at a prompt (the system then lets the app say why it asks).
+		public static readonly HashSet<string> Denied = new HashSet<string> ();
 		public static string DataDir = Path.Combine (Path.GetTempPath (), "android-device");
 
 		// What the app shows, in order, as "kind: text".
@@ -66,6 +68,8 @@ namespace StandIn
 				Dialogs.Clear ();
 			lock (Granted)
 				Granted.Clear ();
+			lock (Denied)
+				Denied.Clear ();
 			lock (Bridges)
 				Bridges.Clear ();
 			lock (media)
@@ -191,6 +195,9 @@ namespace StandIn
 				if (results [i] == Permission.Granted)
 					lock (Granted)
 						Granted.Add (prompt.Permissions [i]);
+				else
+					lock (Denied)
+						Denied.Add (prompt.Permissions [i]);
 			RunOnUiThread (() => prompt.Answered (results));
 			return true;
 		}
@@ -246,7 +253,9 @@ namespace StandIn
 		public static Activity Launch (Type activityType, Intent intent = null)
 		{
 			var below = Current;
-			var activity = (Activity) Activator.CreateInstance (activityType);
+			// The system creates the Java class that the intent names: for a bound library
+			// activity, its Java-side class.
+			var activity = (Activity) Activator.CreateInstance (Jvm.GetClass (Jvm.JniName (activityType)).Type ?? activityType);
 			activity.Intent = intent ?? new Intent ();
 			below?.PerformPause ();
 			lock (gate)
@@ -259,6 +268,13 @@ namespace StandIn
 			return activity;
 		}
 
+		// The user leaves the top activity or comes back to it (home, another app): the lifecycle
+		// steps that the system runs then, one by one.
+		public static void PauseTop () => Current?.PerformPause ();
+		public static void StopTop () => Current?.PerformStop ();
+		public static void StartTop () => Current?.PerformStart ();
+		public static void ResumeTop () => Current?.PerformResume ();
+
 		internal static void Finished (Activity activity)
 		{
 			bool wasTop;
@@ -268,9 +284,10 @@ namespace StandIn
 					return;
 			}
 			Show ("finish", activity.GetType ().Name);
-			if (wasTop)
+			if (wasTop) {
 				activity.PerformPause ();
-			activity.PerformStop ();
+				activity.PerformStop ();
+			}
 			activity.PerformDestroy ();
 			var caller = activity.Caller;
 			if (caller != null)

@@ -62,13 +62,16 @@ namespace StandIn
 				?.Invoke (null, null);
 		}
 
-		// The class path: the loaded assemblies and, once, all that they reference.
+		// The class path: the loaded assemblies and, once, all that they reference, and the app's
+		// assemblies beside it (the compiler drops a reference that no code uses, such as the
+		// binding's to the Java libraries).
 		public static void LoadAssemblies ()
 		{
 			var seen = new HashSet<string> (AppDomain.CurrentDomain.GetAssemblies ().Select (a => a.GetName ().Name));
 			var queue = new Queue<Assembly> (AppDomain.CurrentDomain.GetAssemblies ());
+			beside ??= System.IO.Directory.GetFiles (AppContext.BaseDirectory, "*.dll").Select (f => new AssemblyName (System.IO.Path.GetFileNameWithoutExtension (f))).ToArray ();
 			while (queue.Count > 0) {
-				foreach (var name in queue.Dequeue ().GetReferencedAssemblies ()) {
+				foreach (var name in queue.Dequeue ().GetReferencedAssemblies ().Concat (beside)) {
 					if (!seen.Add (name.Name) || name.Name.StartsWith ("System", StringComparison.Ordinal) || name.Name.StartsWith ("Microsoft", StringComparison.Ordinal))
 						continue;
 					try {
@@ -78,6 +81,8 @@ namespace StandIn
 				}
 			}
 		}
+
+		static AssemblyName[] beside;
 
 		public static IEnumerable<Type> TypesOf (Assembly assembly)
 		{
@@ -159,7 +164,9 @@ namespace StandIn
 				return result;
 			}
 			var peerType = PeerType (target, type);
-			return Activator.CreateInstance (peerType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object [] { handle, transfer }, null);
+			var ctor = peerType.GetConstructor (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new [] { typeof (IntPtr), typeof (JniHandleOwnership) }, null)
+				?? throw new MissingMethodException ($"No (IntPtr, JniHandleOwnership) constructor on {peerType}");
+			return Invoke (ctor, null, new object [] { handle, transfer });
 		}
 
 		// The most derived bound type of the object's Java class that fits, else the invoker of the

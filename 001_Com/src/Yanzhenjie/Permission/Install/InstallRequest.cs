@@ -191,7 +191,7 @@ namespace Com.Yanzhenjie.Permission.Install {
 	}
 
 	[global::Android.Runtime.Register ("com/yanzhenjie/permission/install/NRequestFactory", DoNotGenerateAcw=true)]
-	public class NRequestFactory : global::Java.Lang.Object, global::Com.Yanzhenjie.Permission.Install.Options.IInstallRequestFactory {
+	public class NRequestFactory : global::Java.Lang.Object, global::Com.Yanzhenjie.Permission.Options.IInstallRequestFactory {
 
 		internal static IntPtr class_ref {
 			get { return _members.JniPeerType.PeerReference.Handle; }
@@ -259,7 +259,7 @@ namespace Com.Yanzhenjie.Permission.Install {
 	}
 
 	[global::Android.Runtime.Register ("com/yanzhenjie/permission/install/ORequestFactory", DoNotGenerateAcw=true)]
-	public class ORequestFactory : global::Java.Lang.Object, global::Com.Yanzhenjie.Permission.Install.Options.IInstallRequestFactory {
+	public class ORequestFactory : global::Java.Lang.Object, global::Com.Yanzhenjie.Permission.Options.IInstallRequestFactory {
 
 		internal static IntPtr class_ref {
 			get { return _members.JniPeerType.PeerReference.Handle; }
