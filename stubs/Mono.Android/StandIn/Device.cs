@@ -20,6 +20,9 @@ namespace StandIn
 		static readonly object gate = new object ();
 		static readonly BlockingCollection<Action> queue = new BlockingCollection<Action> ();
 		static Thread uiThread;
+		// Which device a thread works for: what a thread of an earlier device posts is dropped.
+		static readonly AsyncLocal<int> era = new AsyncLocal<int> ();
+		static int currentEra;
 
 		// The host's settings.
 		public static int SdkInt = 28;
@@ -40,6 +43,8 @@ namespace StandIn
 
 		public static void Show (string kind, string text)
 		{
+			if (era.Value != currentEra)
+				return;
 			var line = kind + ": " + text;
 			lock (gate)
 				Shown.Add (line);
@@ -77,6 +82,7 @@ namespace StandIn
 			while (queue.TryTake (out _)) {
 			}
 			uiThread = Thread.CurrentThread;
+			era.Value = ++currentEra;
 			SdkInt = 28;
 			NetworkConnected = true;
 			CanInstallPackages = true;
@@ -93,7 +99,14 @@ namespace StandIn
 
 		public static bool OnUiThread => uiThread == null || Thread.CurrentThread == uiThread;
 
-		public static void Post (Action action) => queue.Add (action);
+		public static void Post (Action action)
+		{
+			var mine = era.Value;
+			queue.Add (() => {
+				if (mine == currentEra)
+					action ();
+			});
+		}
 
 		public static void RunOnUiThread (Action action)
 		{

@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using System.Linq;
+using Android.App;
+using StandIn;
+using talvario.app.com;
+
+namespace Tests.App
+{
+	// The app as the launcher starts it: a fresh device, the stand-in server on a copy of the sample
+	// site (changed as a test needs) at the address the app's settings name, the main activity
+	// launched.
+	sealed class AppHost : IDisposable
+	{
+		public readonly string Site;
+		public Server Server;
+		public MainActivity Main;
+
+		public AppHost (Action<string> site = null, bool serve = true)
+		{
+			var root = Path.Combine (Path.GetTempPath (), "app-" + Guid.NewGuid ().ToString ("N"));
+			Device.Reset (Path.Combine (root, "device"));
+			Site = Path.Combine (root, "site");
+			Directory.CreateDirectory (Site);
+			foreach (var file in Directory.GetFiles (Path.Combine (Repo, "stubs", "server", "site")))
+				File.Copy (file, Path.Combine (Site, Path.GetFileName (file)));
+			site?.Invoke (Site);
+			if (serve)
+				Server = Server.Start (Site);
+		}
+
+		public static string Repo {
+			get {
+				var dir = AppContext.BaseDirectory;
+				while (!File.Exists (Path.Combine (dir, "talvarioapp.sln")))
+					dir = Path.GetDirectoryName (dir);
+				return dir;
+			}
+		}
+
+		// Starts the app's main activity and lets it run until the condition holds.
+		public MainActivity Launch (Func<bool> until = null, int timeoutMs = 5000)
+		{
+			Main = (MainActivity) Device.Launch (typeof (MainActivity));
+			if (until != null)
+				Run (until, timeoutMs);
+			return Main;
+		}
+
+		public void Run (Func<bool> until, int timeoutMs = 5000)
+		{
+			if (!Device.RunUntil (until, timeoutMs))
+				throw new TimeoutException ("the app did not get there; it showed:\n" + string.Join ("\n", Device.Shown));
+		}
+
+		public static bool Shown (string kind, string text) => Device.WasShown (kind, text);
+
+		public void Dispose ()
+		{
+			foreach (var activity in Device.Activities.ToList ())
+				if (!activity.IsFinishing)
+					activity.Finish ();
+			Server?.Stop ();
+		}
+	}
+}
