@@ -26,7 +26,18 @@ namespace Tests.App
 				File.Copy (file, Path.Combine (Site, Path.GetFileName (file)));
 			site?.Invoke (Site);
 			if (serve)
-				Server = Server.Start (Site);
+				Server = Serve (Site);
+		}
+
+		// The app's settings name port 8090: while another run holds it, wait.
+		static Server Serve (string site)
+		{
+			for (var end = DateTime.UtcNow.AddMinutes (2); ; System.Threading.Thread.Sleep (200)) {
+				try {
+					return Server.Start (site);
+				} catch (System.Net.HttpListenerException) when (DateTime.UtcNow < end) {
+				}
+			}
 		}
 
 		public static string Repo {
