@@ -66,6 +66,11 @@ namespace talvario.app.com
                            context.ActivityResult += Context_ActivityResult;
                            context.StartActivityForResult(it, 205);
                            (dialog1 as IDialogInterface).Dismiss();
+                       })
+                       .SetPositiveButton("直接下载", delegate (object dialog1, DialogClickEventArgs which)
+                       {
+                           _downLoadApk = new downLoadApk(context, loadUrl);
+                           (dialog1 as IDialogInterface).Dismiss();
                        }).SetCancelable(false)
                     .Show();
             });
@@ -74,7 +79,7 @@ namespace talvario.app.com
         private void Context_ActivityResult(int requestCode, Result resultCode, Intent intent)
         {
             if (requestCode != 205) {
-                _downLoadApk.onActivityResult(requestCode, resultCode, intent);
+                _downLoadApk?.onActivityResult(requestCode, resultCode, intent);
                 _downLoadApk = null;
                 context.ActivityResult -= Context_ActivityResult;
             }

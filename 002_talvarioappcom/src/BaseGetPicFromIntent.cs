@@ -51,7 +51,7 @@ namespace talvario.app.com
                         var uri = Uri.Parse(MediaStore.Images.Media.InsertImage(main.ContentResolver, bitmap, null, null));
                         ongetFile(uri);
                     }
-                    if (System.IO.File.Exists(picFile.AbsolutePath))
+                    else if (System.IO.File.Exists(picFile.AbsolutePath))
                     {
                         Bitmap bitmap = BitmapEx.Compress(picFile.AbsolutePath);
                         var uri = Uri.Parse(MediaStore.Images.Media.InsertImage(main.ContentResolver, bitmap, null, null));

@@ -19,7 +19,8 @@ namespace talvario.app.com
             settings.setSavePassword(false);
             // 页面通过 AndroidJSSDK 调用原生功能
             main.webview.AddJavascriptInterface(new AndroidJSSDK() { main = main }, "AndroidJSSDK");
-            main.webview.SetWebViewClient(new MyWebViewClient(main));
+            // 网页缓存数据库(复制、自动更新)
+            main.webview.SetWebViewClient(new MyWebViewClient(main) { cacheDB = new CacheDB(main) });
             main.webview.SetWebChromeClient(new MyWebChromeClient(main));
             main.webview.LoadUrl(main.homeUrl());
         }
@@ -29,9 +30,22 @@ namespace talvario.app.com
     {
         MainActivity main;
         bool error;
+        internal CacheDB cacheDB;
         public MyWebViewClient(MainActivity main)
         {
             this.main = main;
+        }
+
+        // 启用网页缓存时,缓存数据库中有的网址从数据库返回,其余走网络(不在UI线程)
+        public override WebResourceResponse ShouldInterceptRequest(WebView view, IWebResourceRequest request)
+        {
+            if (main.useWebCache())
+            {
+                Cache cache = cacheDB.find(request.Url.ToString());
+                if (cache != null)
+                    return new WebResourceResponse(cache.content_type, "utf-8", new System.IO.MemoryStream(cache.content));
+            }
+            return base.ShouldInterceptRequest(view, request);
         }
 
         public override void OnPageStarted(WebView view, string url, Bitmap favicon)
@@ -74,6 +88,37 @@ namespace talvario.app.com
         {
             main.loadingbar.Progress = newProgress;
             base.OnProgressChanged(view, newProgress);
+        }
+
+        // 网页选择文件(<input type="file">): inputChoose 为 true 时从相册选取图片,否则拍照
+        public override bool OnShowFileChooser(WebView webView, IValueCallback filePathCallback, FileChooserParams fileChooserParams)
+        {
+            // 上一次选择没有结果时先取消,否则网页不再响应选择
+            if (main.uploadMessageAboveL != null)
+            {
+                main.uploadMessageAboveL.OnReceiveValue(null);
+            }
+            main.uploadMessageAboveL = filePathCallback;
+            if (main.inputChoose())
+            {
+                new ChoosePicIntent(main, onGetFile);
+            }
+            else
+            {
+                new TakePhotoIntentV2(main, onGetFile);
+            }
+            return true;
+        }
+
+        // 图片的Uri交给网页
+        void onGetFile(Android.Net.Uri uri)
+        {
+            if (main.uploadMessageAboveL == null)
+            {
+                return;
+            }
+            main.uploadMessageAboveL.OnReceiveValue(new Android.Net.Uri[] { uri });
+            main.uploadMessageAboveL = null;
         }
     }
 }

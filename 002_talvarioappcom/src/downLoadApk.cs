@@ -74,8 +74,8 @@ namespace talvario.app.com
                     var appLocalPath = context.GetExternalFilesDir(Environment.DirectoryDownloads).Path + "/jtzs.apk";
                     using (var outstream = client.OpenRead(url))
                     {
-                        totalLen = 12582912;
-                        using (var file = System.IO.File.OpenWrite(appLocalPath))
+                        totalLen = long.TryParse(client.ResponseHeaders[HttpResponseHeader.ContentLength], out long length) ? length : 12582912;
+                        using (var file = System.IO.File.Create(appLocalPath))
                         {
 
 

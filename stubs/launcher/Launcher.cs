@@ -11,6 +11,7 @@ using System.Threading;
 using Android.App;
 using Android.Content;
 using Android.Views;
+using Android.Webkit;
 
 namespace StandIn
 {
@@ -36,6 +37,9 @@ namespace StandIn
   install allow|deny     allow or deny this app to install packages
   overlay allow|deny     allow or deny this app to draw over other apps
   start ACTIVITY         start an activity of the app by class name (e.g. start TakePhotoActivity)
+  tap VIEW               tap a view of the top activity by its id (e.g. tap netError)
+  link URL               the page follows a link (a URL, or a path on the page's server: link list)
+  input                  tap the page's file input (<input type=file>): the app asks for a picture for it
   wait SECONDS           wait before reading the next command (for typed-ahead or piped commands)
   help | quit";
 
@@ -231,10 +235,33 @@ namespace StandIn
 				else
 					Device.Launch (type);
 				return true;
+			case "tap" when args.Length == 1:
+				var view = top?.FindViewById (Resources.IdFor ("id", args [0]));
+				if (view == null)
+					Say ("no view named " + args [0]);
+				else if (!view.PerformClick ())
+					Say (args [0] + " does nothing on a tap");
+				return true;
+			case "link" when args.Length == 1:
+				var web = Find<WebView> (top?.Window.DecorView);
+				if (web == null)
+					Say ("no page is open");
+				else
+					web.LoadUrl (new Uri (new Uri (web.Url), args [0]).ToString ());
+				return true;
+			case "input" when args.Length == 0:
+				var page = Find<WebView> (top?.Window.DecorView);
+				if (page == null || !page.TapFileInput ())
+					Say ("no page is open");
+				return true;
 			default:
 				return false;
 			}
 		}
+
+		// The first view of that type in the tree.
+		static T Find<T> (View view) where T : View => view as T ?? (view is ViewGroup group
+			? Enumerable.Range (0, group.ChildCount).Select (i => Find<T> (group.GetChildAt (i))).FirstOrDefault (v => v != null) : null);
 
 		// The dialog on screen: the latest one shown over the top activity.
 		static Dialog DialogOf (Activity top)

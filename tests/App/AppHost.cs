@@ -30,7 +30,7 @@ namespace Tests.App
 		}
 
 		// The app's settings name port 8090: while another run holds it, wait.
-		static Server Serve (string site)
+		public static Server Serve (string site)
 		{
 			for (var end = DateTime.UtcNow.AddMinutes (2); ; System.Threading.Thread.Sleep (200)) {
 				try {
@@ -42,12 +42,15 @@ namespace Tests.App
 
 		public static string Repo {
 			get {
+				// The build's output may lie outside the checkout (--artifacts-path): then this file's.
 				var dir = AppContext.BaseDirectory;
-				while (!File.Exists (Path.Combine (dir, "talvarioapp.sln")))
+				while (dir != null && !File.Exists (Path.Combine (dir, "talvarioapp.sln")))
 					dir = Path.GetDirectoryName (dir);
-				return dir;
+				return dir ?? Path.GetFullPath (Path.Combine (Path.GetDirectoryName (Source ()), "..", ".."));
 			}
 		}
+
+		static string Source ([System.Runtime.CompilerServices.CallerFilePath] string path = null) => path;
 
 		// Starts the app's main activity and lets it run until the condition holds.
 		public MainActivity Launch (Func<bool> until = null, int timeoutMs = 5000)

@@ -102,7 +102,8 @@ namespace Android.App
 			if (IsFinishing)
 				return;
 			IsFinishing = true;
-			Device.Finished (this);
+			// The system ends the activity on the UI thread, whichever thread asks.
+			Device.RunOnUiThread (() => Device.Finished (this));
 		}
 
 		public virtual void OnBackPressed ()

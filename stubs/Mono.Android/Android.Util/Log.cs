@@ -22,7 +22,7 @@ namespace Android.OS
 	[Register ("android/os/SystemClock", DoNotGenerateAcw = true)]
 	public sealed partial class SystemClock : Java.Lang.Object
 	{
-		// Milliseconds since the device started (this machine's uptime).
-		public static long ElapsedRealtime () => System.Environment.TickCount64;
+		// Milliseconds since the device started (StandIn.Device.Uptime).
+		public static long ElapsedRealtime () => Device.Uptime;
 	}
 }

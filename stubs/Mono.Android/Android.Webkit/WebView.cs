@@ -204,6 +204,13 @@ namespace Android.Webkit
 		// Reads the page: its status, or a WebException with the network error.
 		string Fetch (int load, string url)
 		{
+			// The WebViewClient may answer the request itself, before the network.
+			var answer = client?.ShouldInterceptRequest (this, new Request (url));
+			if (answer != null) {
+				using (var data = answer.Data)
+					data?.CopyTo (Stream.Null);
+				return answer.StatusCode + " " + answer.ReasonPhrase;
+			}
 			if (!Device.NetworkConnected)
 				throw new WebException (ClientError.HostLookup, "net::ERR_INTERNET_DISCONNECTED");
 			if (!System.Uri.TryCreate (url, UriKind.Absolute, out var uri))

@@ -76,6 +76,9 @@ namespace Java.Lang
 			handle = IntPtr.Zero;
 		}
 
+		// A managed array of Java objects as the Java array it stands for (JNIEnv.GetArray reads it).
+		public static implicit operator Object (Object[] value) => value == null ? null : new Object (JNIEnv.NewArray (value), JniHandleOwnership.TransferLocalRef);
+
 		public override string ToString ()
 		{
 			var target = handle == IntPtr.Zero ? null : Jvm.Deref (handle);

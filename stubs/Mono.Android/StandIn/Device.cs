@@ -82,6 +82,7 @@ namespace StandIn
 			while (queue.TryTake (out _)) {
 			}
 			uiThread = Thread.CurrentThread;
+			SynchronizationContext.SetSynchronizationContext (new Android.App.SyncContext ());
 			era.Value = ++currentEra;
 			SdkInt = 28;
 			NetworkConnected = true;
@@ -135,10 +136,19 @@ namespace StandIn
 		// Runs what is posted now and for the given time.
 		public static void RunFor (int milliseconds) => RunUntil (() => false, milliseconds);
 
+		// The device's clock (SystemClock.ElapsedRealtime, ms): this machine's uptime plus the time
+		// that Pass lets go by at once (a long wait of the user).
+		static long passed;
+
+		public static long Uptime => Environment.TickCount64 + Interlocked.Read (ref passed);
+
+		public static void Pass (int milliseconds) => Interlocked.Add (ref passed, milliseconds);
+
 		// Runs posted actions until the given action is false: the launcher's loop.
 		public static void Loop (Func<bool> running)
 		{
 			uiThread = Thread.CurrentThread;
+			SynchronizationContext.SetSynchronizationContext (new Android.App.SyncContext ());
 			while (running ())
 				if (queue.TryTake (out var action, 50))
 					action ();

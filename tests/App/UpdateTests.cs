@@ -1,0 +1,91 @@
+using System.IO;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using StandIn;
+using Xunit;
+
+namespace Tests.App
+{
+	// Issue 5's app update: AppUpdateEx's prompt with its market and direct-download buttons, and
+	// downLoadApk's download and install.
+	public class UpdateTests
+	{
+		const string Prompt = "版本重大更新，请选择下载";
+		const string Install = "android.intent.action.VIEW content://com.milavio.modulemain.myprovider/download/jtzs.apk application/vnd.android.package-archive";
+
+		// The server offers version 2 (the app is 1), with or without its APK.
+		static AppHost Newer (bool apk = true) => new AppHost (site => {
+			var json = Path.Combine (site, "version.json");
+			File.WriteAllText (json, File.ReadAllText (json).Replace ("\"version\": 1", "\"version\": 2"));
+			if (!apk)
+				File.Delete (Path.Combine (site, "talvario.apk"));
+		});
+
+		static Dialog Prompted (AppHost host)
+		{
+			host.Launch (until: () => AppHost.Shown ("dialog", Prompt));
+			return Device.TopDialog;
+		}
+
+		// Without the right to install, the unknown-sources page (200) opens first and its OK
+		// installs, once. An older, longer download is overwritten.
+		[Theory]
+		[InlineData (true)]
+		[InlineData (false)]
+		public void AHigherVersionPromptsAndTheDirectDownloadSavesAndInstallsTheApk (bool canInstall)
+		{
+			using var host = Newer ();
+			Device.CanInstallPackages = canInstall;
+			var prompt = Prompted (host);
+			var saved = Path.Combine (host.Main.GetExternalFilesDir (Android.OS.Environment.DirectoryDownloads).Path, "jtzs.apk");
+			File.WriteAllBytes (saved, new byte [20000]);
+
+			Assert.True (prompt.ClickButton (DialogButtonType.Positive));
+			host.Run (() => AppHost.Shown ("toast", "下载"));
+			if (!canInstall) {
+				Assert.DoesNotContain (Install, Device.ShownOf ("intent"));
+				Assert.True (Device.AnswerStarted (Result.Ok, null, 200));
+			}
+			Assert.Contains ("下载成功!", Device.ShownOf ("toast"));
+			Assert.Single (Device.ShownOf ("intent"), Install);
+			Assert.Equal (File.ReadAllBytes (Path.Combine (host.Site, "talvario.apk")), File.ReadAllBytes (saved));
+			Assert.Equal ("正在下载升级包 100%", Device.ShownOf ("progress").Last ());
+			Assert.Empty (Device.Dialogs);
+		}
+
+		[Fact]
+		public void TheSameVersionDoesNotPrompt ()
+		{
+			using var host = new AppHost ();
+			host.Launch (until: () => AppHost.Shown ("page", "/home 200"));
+			Device.RunFor (500);
+			Assert.Empty (Device.Dialogs);
+		}
+
+		[Fact]
+		public void AFailedDownloadToastsAndInstallsNothing ()
+		{
+			using var host = Newer (apk: false);
+			Assert.True (Prompted (host).ClickButton (DialogButtonType.Positive));
+			host.Run (() => AppHost.Shown ("toast", "下载"));
+			Assert.Equal (new [] { "下载失败!" }, Device.ShownOf ("toast"));
+			Assert.Empty (Device.ShownOf ("intent"));
+			Assert.Empty (Device.Dialogs);
+		}
+
+		// The market page (205) comes back, then a photo's result (204).
+		[Fact]
+		public void TheMarketPathFollowedByAnotherResultDoesNotCrash ()
+		{
+			using var host = Newer ();
+			Assert.True (Prompted (host).ClickButton (DialogButtonType.Negative));
+			Assert.StartsWith ("(request 205) android.intent.action.VIEW", Device.ShownOf ("intent").Single ());
+			Assert.True (Device.AnswerStarted (Result.Canceled, null, 205));
+
+			host.Main.StartActivityForResult (new Intent ("android.media.action.IMAGE_CAPTURE"), 204);
+			Assert.True (Device.AnswerStarted (Result.Ok, null, 204));
+			Assert.Empty (Device.Dialogs);
+		}
+	}
+}
