@@ -67,6 +67,9 @@ namespace StandIn
 		// binding's to the Java libraries).
 		public static void LoadAssemblies ()
 		{
+			// Nothing loaded since the last walk: nothing new is referenced.
+			if (AppDomain.CurrentDomain.GetAssemblies ().Length == walked)
+				return;
 			var seen = new HashSet<string> (AppDomain.CurrentDomain.GetAssemblies ().Select (a => a.GetName ().Name));
 			var queue = new Queue<Assembly> (AppDomain.CurrentDomain.GetAssemblies ());
 			beside ??= System.IO.Directory.GetFiles (AppContext.BaseDirectory, "*.dll").Select (f => new AssemblyName (System.IO.Path.GetFileNameWithoutExtension (f))).ToArray ();
@@ -80,9 +83,11 @@ namespace StandIn
 					}
 				}
 			}
+			walked = AppDomain.CurrentDomain.GetAssemblies ().Length;
 		}
 
 		static AssemblyName[] beside;
+		static int walked;
 
 		public static IEnumerable<Type> TypesOf (Assembly assembly)
 		{
