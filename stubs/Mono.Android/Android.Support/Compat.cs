@@ -3,7 +3,6 @@
 // declares are held, and a request is answered at once without a prompt.
 using System;
 using System.Linq;
-using System.Xml.Linq;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
@@ -46,8 +45,7 @@ namespace Android.Support.V4.Content
 		// Whether the app's manifest asks for the permission.
 		internal static bool Declared (string permission)
 		{
-			XNamespace android = "http://schemas.android.com/apk/res/android";
-			return Device.Manifest?.Root.Elements ("uses-permission").Any (e => (string) e.Attribute (android + "name") == permission) == true;
+			return Device.Manifest?.Root.Elements ("uses-permission").Any (e => (string) e.Attribute (Device.AndroidNs + "name") == permission) == true;
 		}
 	}
 }

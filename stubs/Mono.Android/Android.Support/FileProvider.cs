@@ -13,13 +13,11 @@ namespace Android.Support.V4.Content
 	[Register ("android/support/v4/content/FileProvider", DoNotGenerateAcw = true)]
 	public partial class FileProvider : Android.Content.ContentProvider
 	{
-		static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
-
 		public static Android.Net.Uri GetUriForFile (Context context, string authority, Java.IO.File file)
 		{
-			var provider = Device.Manifest?.Descendants ("provider").FirstOrDefault (p => ((string) p.Attribute (android + "authorities"))?.Split (';').Contains (authority) == true)
+			var provider = Device.Manifest?.Descendants ("provider").FirstOrDefault (p => ((string) p.Attribute (Device.AndroidNs + "authorities"))?.Split (';').Contains (authority) == true)
 				?? throw new ArgumentException ("java.lang.IllegalArgumentException: Couldn't find meta-data for provider with authority " + authority);
-			var resource = ((string) provider.Element ("meta-data")?.Attribute (android + "resource"))?.Replace ("@xml/", "");
+			var resource = ((string) provider.Element ("meta-data")?.Attribute (Device.AndroidNs + "resource"))?.Replace ("@xml/", "");
 			XElement paths;
 			using (var stream = StandIn.Resources.Open ($"Resources/xml/{resource}.xml"))
 				paths = XDocument.Load (stream).Root;

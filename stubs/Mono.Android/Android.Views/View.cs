@@ -22,7 +22,6 @@ namespace Android.Views
 	[Register ("android/view/View", DoNotGenerateAcw = true)]
 	public partial class View : Java.Lang.Object
 	{
-		internal static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
 		ViewStates visibility;
 
 		public View (Context context)
@@ -80,10 +79,10 @@ namespace Android.Views
 		// The attributes of the layout element that made this view.
 		internal virtual void Inflated (XElement element)
 		{
-			var id = (string) element.Attribute (AndroidNs + "id");
+			var id = (string) element.Attribute (Device.AndroidNs + "id");
 			if (id != null && (id.StartsWith ("@+id/", StringComparison.Ordinal) || id.StartsWith ("@id/", StringComparison.Ordinal)))
 				Id = StandIn.Resources.IdFor ("id", id.Substring (id.IndexOf ('/') + 1));
-			switch ((string) element.Attribute (AndroidNs + "visibility")) {
+			switch ((string) element.Attribute (Device.AndroidNs + "visibility")) {
 			case "gone": visibility = ViewStates.Gone; break;
 			case "invisible": visibility = ViewStates.Invisible; break;
 			}

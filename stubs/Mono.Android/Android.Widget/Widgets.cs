@@ -53,7 +53,7 @@ namespace Android.Widget
 		internal override void Inflated (XElement element)
 		{
 			base.Inflated (element);
-			var src = (string) element.Attribute (AndroidNs + "src");
+			var src = (string) element.Attribute (Device.AndroidNs + "src");
 			// The app's own drawables; the platform's (@android:drawable/...) are not the app's to ship.
 			if (src != null && src.StartsWith ("@drawable/", StringComparison.Ordinal))
 				SetImageResource (StandIn.Resources.IdFor ("drawable", src.Substring (10)));
@@ -85,8 +85,8 @@ namespace Android.Widget
 		internal override void Inflated (XElement element)
 		{
 			base.Inflated (element);
-			Max = (int?) element.Attribute (AndroidNs + "max") ?? Max;
-			progress = (int?) element.Attribute (AndroidNs + "progress") ?? progress;
+			Max = (int?) element.Attribute (Device.AndroidNs + "max") ?? Max;
+			progress = (int?) element.Attribute (Device.AndroidNs + "progress") ?? progress;
 		}
 	}
 
@@ -102,7 +102,7 @@ namespace Android.Widget
 		internal override void Inflated (XElement element)
 		{
 			base.Inflated (element);
-			Text = (string) element.Attribute (AndroidNs + "text") ?? Text;
+			Text = (string) element.Attribute (Device.AndroidNs + "text") ?? Text;
 		}
 	}
 

@@ -157,7 +157,8 @@ namespace StandIn
 		// The app's manifest
 
 		static XDocument manifest;
-		static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
+		// The namespace of the android: attributes in the app's manifest and resource files.
+		public static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
 
 		public static XDocument Manifest {
 			get {
@@ -170,9 +171,9 @@ namespace StandIn
 
 		public static string PackageName => (string) Manifest?.Root.Attribute ("package") ?? "com.example.app";
 
-		public static int VersionCode => (int?) Manifest?.Root.Attribute (android + "versionCode") ?? 1;
+		public static int VersionCode => (int?) Manifest?.Root.Attribute (AndroidNs + "versionCode") ?? 1;
 
-		public static string VersionName => (string) Manifest?.Root.Attribute (android + "versionName") ?? "1.0";
+		public static string VersionName => (string) Manifest?.Root.Attribute (AndroidNs + "versionName") ?? "1.0";
 
 		// Activities
 
