@@ -78,7 +78,7 @@ namespace talvario.app.com
 
         private void Context_ActivityResult(int requestCode, Result resultCode, Intent intent)
         {
-            if (requestCode != 205) {
+            if (requestCode == 205) {
                 _downLoadApk?.onActivityResult(requestCode, resultCode, intent);
                 _downLoadApk = null;
                 context.ActivityResult -= Context_ActivityResult;

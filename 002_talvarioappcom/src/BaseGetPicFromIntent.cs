@@ -44,7 +44,7 @@ namespace talvario.app.com
                 main.ActivityResult -= Main_ActivityResult;
                 if (resultCode == Result.Ok)
                 {
-                    var sPath = data.GetStringExtra("imagePath");
+                    var sPath = data?.GetStringExtra("imagePath");
                     if (sPath != null)
                     {
                         Bitmap bitmap = getimage(sPath);

@@ -181,6 +181,12 @@ namespace talvario.app.com
             return base.OnKeyDown(keyCode, e);
         }
 
+        protected override void OnDestroy()
+        {
+            myLocation?.destroy();
+            base.OnDestroy();
+        }
+
         protected override void OnResume()
         {
             base.OnResume();

@@ -54,6 +54,14 @@ namespace talvario.app.com
             setLocationFromApp();
         }
 
+        /// <summary>
+        /// 页面关闭时销毁定位客户端,不再定位
+        /// </summary>
+        public void destroy()
+        {
+            client?.OnDestroy();
+        }
+
         private void setLocationFromApp()
         {
 
@@ -66,8 +74,8 @@ namespace talvario.app.com
                 float lat = sp.GetFloat("Latitude", 22.514595f);
                 float lng = sp.GetFloat("Longitude", 114.06371f);
                 // Longitude goes before latitude. The typeof guard avoids a script error when the
-                // page has no setLocationFromApp.
-                string script = string.Format("javascript:if(typeof(setLocationFromApp)=='function')  setLocationFromApp('android',true,{0},{1},'{2}')", lng, lat, deviceID);
+                // page has no setLocationFromApp. The numbers keep a decimal point whatever the locale.
+                string script = string.Format(System.Globalization.CultureInfo.InvariantCulture, "javascript:if(typeof(setLocationFromApp)=='function')  setLocationFromApp('android',true,{0},{1},'{2}')", lng, lat, deviceID);
                 main.webview.LoadUrl(script);
             }
         }

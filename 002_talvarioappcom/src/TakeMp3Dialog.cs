@@ -48,13 +48,15 @@ namespace talvario.app.com
                     {
                         Android.Net.Uri aUri = intent.Data;
                         // Resolves the content URI to a file path through the Data column. The
-                        // file is then read directly from that path.
+                        // file is then read directly from that path; a document or cloud provider
+                        // has no path, so its content is read through the URI, named by its type.
                         ICursor aCursor = main.ContentResolver.Query(aUri, new string[] { MediaStore.Files.FileColumns.Data }, null, null, null);
                         if (aCursor.MoveToFirst())
                         {
                             int columnIndex = aCursor.GetColumnIndex(MediaStore.Files.FileColumns.Data.ToString());
-                            var filename = aCursor.GetString(columnIndex);
-                            var data = File.ReadAllBytes(filename);
+                            var filename = columnIndex < 0 ? null : aCursor.GetString(columnIndex);
+                            var data = filename != null ? File.ReadAllBytes(filename) : TakePictureDialog.ReadAllBytes(main, aUri);
+                            filename = filename ?? "." + MimeTypeMap.Singleton.GetExtensionFromMimeType(main.ContentResolver.GetType(aUri));
                             using (WebService service = new WebService())
                             {
 

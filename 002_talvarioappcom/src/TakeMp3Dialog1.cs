@@ -31,8 +31,8 @@ namespace talvario.app.com
             get
             {
                 // The fixed path means each recording overwrites the previous one. The upload
-                // extension is taken from this name.
-                return main.FilesDir.AbsolutePath + "/temp.mp3";
+                // extension is taken from this name, which says what the recorder writes (MPEG-4 AAC).
+                return main.FilesDir.AbsolutePath + "/temp.m4a";
             }
         }
         public TakeMp3Dialog1(MainActivity context, Action<string> callback)
@@ -70,6 +70,8 @@ namespace talvario.app.com
             btsave.Click += Btsave_Click;
             btplay.Click += Btplay_Click;
             btclose.Click += onclose;
+            // 返回键取消对话框时同样停止录音
+            dialog.CancelEvent += onclose;
         }
 
         private void Btrecord_Click(object sender, EventArgs e)
@@ -150,6 +152,7 @@ namespace talvario.app.com
             {
                 timer.Stop();
                 recoder.Stop();
+                recoder.Release();
             }
 
            btrecord.SetImageResource(Resource.Drawable.ic_mic_white_36dp);
@@ -158,6 +161,9 @@ namespace talvario.app.com
         private void Btplay_Click(object sender, EventArgs e)
         {
             
+            // 还没有录音时没有可播放的文件
+            if (!File.Exists(filename))
+                return;
             MediaPlayer mediaPlayer = new MediaPlayer();
             // Plays whatever the last recording left in the temp file.
             mediaPlayer.SetDataSource(filename);
@@ -168,12 +174,14 @@ namespace talvario.app.com
         private void Btsave_Click(object sender, EventArgs e)
         {
                      
-            // Throws FileNotFoundException if nothing has been recorded yet.
+            // Nothing is uploaded if nothing has been recorded yet.
+            if (!File.Exists(filename))
+                return;
             var data = File.ReadAllBytes(filename);
             using (WebService service = new WebService())
             {
                 service.uploadfileCompleted += Service_uploadfileCompleted;
-                // For ".../temp.mp3" the text after the last dot is "mp3", so ".mp3" is sent.
+                // For ".../temp.m4a" the text after the last dot is "m4a", so ".m4a" is sent.
                 service.uploadfileAsync(data, "." + filename.Split('.').Last());
             }
         }
@@ -194,7 +202,8 @@ namespace talvario.app.com
         private void onclose(object sender, EventArgs e)
         {
             main.RunOnUiThread(() => {
-
+                // 关闭时停止正在进行的录音,释放麦克风
+                end();
                 dialog.Dismiss();
             });
         }

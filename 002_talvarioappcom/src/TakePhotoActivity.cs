@@ -5,18 +5,21 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
+using System.Linq;
 using Camera = Android.Hardware.Camera;
 
 namespace talvario.app.com
 {
     /// <summary>
-    /// Shows a full-screen camera preview with the legacy Camera API. The surface and picture
-    /// callbacks do nothing.
+    /// Shows a full-screen camera preview with the legacy Camera API on the surface once it is
+    /// made, and releases the camera when the activity is destroyed. The picture callback does
+    /// nothing.
     /// </summary>
     [Activity(Label = "TakePhotoActivity")]
     public class TakePhotoActivity : Activity, ISurfaceHolderCallback, Camera.IPictureCallback
     {
         private SurfaceView mSurfaceView01;
+        private Camera mCamera01;
 
         public void OnPictureTaken(byte[] data, Camera camera)
         {
@@ -29,7 +32,8 @@ namespace talvario.app.com
 
         public void SurfaceCreated(ISurfaceHolder holder)
         {
-          
+            // 预览画面在 Surface 创建后才能显示
+            mCamera01.SetPreviewDisplay(holder);
         }
 
         public void SurfaceDestroyed(ISurfaceHolder holder)
@@ -48,6 +52,13 @@ namespace talvario.app.com
             RunOnUiThread(take);
         }
 
+        protected override void OnDestroy()
+        {
+            // 释放相机,否则再次打开失败
+            mCamera01?.Release();
+            base.OnDestroy();
+        }
+
         void take()
         {
             mSurfaceView01 = (SurfaceView)FindViewById(Resource.Id.surfaceView1);
@@ -56,13 +67,15 @@ namespace talvario.app.com
             mSurfaceHolder01.SetType(SurfaceType.PushBuffers);  //设置类型
             // Opens the first back-facing camera. It throws if the camera is in use by another
             // client.
-            Camera mCamera01 = Camera.Open();
+            mCamera01 = Camera.Open();
             Camera.Parameters mParameters01 = mCamera01.GetParameters();
             mParameters01.PictureFormat = ImageFormatType.Jpeg;
-            // The first supported preview size is used for both the preview and the picture size.
+            // The first supported preview size is used for the preview, and for the picture size
+            // when the camera supports it as one; else its first picture size is used.
             Camera.Size size = mParameters01.SupportedPreviewSizes[0]; ;
+            Camera.Size picture = mParameters01.SupportedPictureSizes.FirstOrDefault(p => p.Width == size.Width && p.Height == size.Height) ?? mParameters01.SupportedPictureSizes[0];
             mParameters01.SetPreviewSize(size.Width, size.Height);//预览尺寸
-            mParameters01.SetPictureSize(size.Width, size.Height);//照片尺寸
+            mParameters01.SetPictureSize(picture.Width, picture.Height);//照片尺寸
             mCamera01.SetParameters(mParameters01);
             mCamera01.SetPreviewDisplay(mSurfaceHolder01);// 关联SurfaceView
             mCamera01.StartPreview();//开启预览

@@ -110,7 +110,7 @@ namespace talvario.app.com
                 {
                     var filepath = GetPath(main, pathForInput);
 
-                    byte[] bytes = System.IO.File.ReadAllBytes(filepath);
+                    byte[] bytes = filepath != null ? System.IO.File.ReadAllBytes(filepath) : ReadAllBytes(main, pathForInput);
                     main.RunOnUiThread(() =>
                     {
                         mToast = Android.Widget.Toast.MakeText(main, $"正在上传图片,大小({bytes.Length / 1024}K)", Android.Widget.ToastLength.Long);
@@ -215,8 +215,13 @@ namespace talvario.app.com
                 else if (isDownloadsDocument(uri))
                 {
                     String id = DocumentsContract.GetDocumentId(uri);
+                    // 新版本的下载文档id不是数字(如 msf:12),没有路径
+                    if (!long.TryParse(id, out long downloadId))
+                    {
+                        return null;
+                    }
                     global::Android.Net.Uri contentUri = ContentUris.WithAppendedId(
-                            global::Android.Net.Uri.Parse("content://downloads/public_downloads"), long.Parse(id));
+                            global::Android.Net.Uri.Parse("content://downloads/public_downloads"), downloadId);
                     return getDataColumn(context, contentUri, null, null);
                 }
                 else if (isMediaDocument(uri))
@@ -256,6 +261,18 @@ namespace talvario.app.com
                 return uri.Path;
             }
             return null;
+        }
+        /// <summary>
+        /// 读取Uri的内容(没有文件路径时)
+        /// </summary>
+        public static byte[] ReadAllBytes(Context context, global::Android.Net.Uri uri)
+        {
+            using (var stream = context.ContentResolver.OpenInputStream(uri))
+            using (var memory = new MemoryStream())
+            {
+                stream.CopyTo(memory);
+                return memory.ToArray();
+            }
         }
         /// <summary>
         /// 获取文件路径

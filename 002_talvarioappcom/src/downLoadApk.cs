@@ -18,6 +18,7 @@ namespace talvario.app.com
         MainActivity context;
         string url;
         System.Threading.Thread downloadThread;
+        bool cancelled;
         public downLoadApk(MainActivity context,string url)
         {
             this.context = context;
@@ -37,6 +38,8 @@ namespace talvario.app.com
             progressDialog.SetTitle("正在下载升级包");
             progressDialog.Max = 100;
             progressDialog.SetButton((int)DialogButtonType.Negative, "取消", (sender, e) => {
+                // 网络读取不会被中断,下载线程读到取消后停止,不再安装
+                cancelled = true;
                 downloadThread.Interrupt();
                 (sender as IDialogInterface).Dismiss();
             });
@@ -82,14 +85,14 @@ namespace talvario.app.com
                             var bytes = new byte[1024];
                             var len = 0;
                             completedLen = 0;
-                            while ((len = outstream.Read(bytes, 0, 1024)) > 0)
+                            while (!cancelled && (len = outstream.Read(bytes, 0, 1024)) > 0)
                             {
                                 completedLen += len;
                                 file.Write(bytes, 0, len);
                                 progressDialog.Progress = (int)(completedLen * 100 / totalLen);
                             }
                         }
-                        result = true;
+                        result = !cancelled;
                     }
                 }
 

@@ -88,6 +88,7 @@ namespace Tests.App
 			Assert.Equal (activities, Device.ShownOf ("activity").Count);
 		}
 
+		// Also from the system's file picker, whose document has no path: by its content and type.
 		[Fact]
 		public void TakeMp3UploadsThePickedAudioFileWithItsExtension ()
 		{
@@ -101,6 +102,16 @@ namespace Tests.App
 			var file = Stored (host, Answers ("ontakedMp3") [0]);
 			Assert.EndsWith (".m4a", file);
 			Assert.Equal (File.ReadAllBytes (song), File.ReadAllBytes (file));
+
+			var other = NewFile (host, "other.mp3", 3000);
+			Device.CallBridge ("AndroidJSSDK", "takeMp3", 15);
+			host.Run (() => Device.Started.Count == 1);
+			var document = "content://com.android.providers.media.documents/document/audio:" + Device.AddMedia ("audio", other).LastPathSegment;
+			Device.AnswerStarted (Result.Ok, new Intent ().SetData (Android.Net.Uri.Parse (document)), 206);
+			host.Run (() => Answers ("ontakedMp3").Length == 2);
+			file = Stored (host, Answers ("ontakedMp3") [1]);
+			Assert.EndsWith (".mp3", file);
+			Assert.Equal (File.ReadAllBytes (other), File.ReadAllBytes (file));
 		}
 
 		[Fact]
@@ -144,6 +155,13 @@ namespace Tests.App
 			Assert.Equal ("Dialog | recordAudio", Device.ShownOf ("dialog").Last ());
 			bool Tap (int id) => Device.TopDialog.FindViewById (id).PerformClick ();
 
+			// Nothing recorded yet: play and save do nothing.
+			Tap (Resource.Id.btplay);
+			Tap (Resource.Id.btsave);
+			Device.RunFor (300);
+			Assert.Empty (Device.ShownOf ("media"));
+			Assert.Null (url);
+
 			Tap (Resource.Id.record_audio_fab_record);
 			Assert.StartsWith ("recording ", Device.ShownOf ("media").Last ());
 			Tap (Resource.Id.record_audio_fab_record);
@@ -159,13 +177,21 @@ namespace Tests.App
 			Tap (Resource.Id.btsave);
 			host.Run (() => url != null);
 			Assert.False (dialog.IsShowing);
-			Assert.EndsWith (".mp3", url);
-			Assert.Equal (File.ReadAllBytes (main.FilesDir.AbsolutePath + "/temp.mp3"), File.ReadAllBytes (Stored (host, url)));
+			Assert.EndsWith (".m4a", url);
+			Assert.Equal (File.ReadAllBytes (main.FilesDir.AbsolutePath + "/temp.m4a"), File.ReadAllBytes (Stored (host, url)));
 
+			// Closed while recording, by its button or Back: the recording stops.
 			new TakeMp3Dialog1 (main, u => url = "again");
 			Assert.NotNull (Device.TopDialog);
+			Tap (Resource.Id.record_audio_fab_record);
 			Tap (Resource.Id.record_audio_iv_close);
 			Assert.Null (Device.TopDialog);
+			Assert.StartsWith ("recorded ", Device.ShownOf ("media").Last ());
+			new TakeMp3Dialog1 (main, u => url = "again");
+			Tap (Resource.Id.record_audio_fab_record);
+			Device.TopDialog.OnBackPressed ();
+			Assert.Null (Device.TopDialog);
+			Assert.StartsWith ("recorded ", Device.ShownOf ("media").Last ());
 		}
 
 		[Fact]
@@ -185,7 +211,8 @@ namespace Tests.App
 			Assert.True (IsJpeg (picture));
 		}
 
-		// The other way to the page's input (inputChoose false): the camera activity's photo.
+		// The other way to the page's input (inputChoose false): the camera activity's photo; and
+		// the system camera's, which writes to the file asked for and hands back no data.
 		[Fact]
 		public void APhotoTakenWithTheCameraActivityIsHandedOnAsAUri ()
 		{
@@ -198,6 +225,12 @@ namespace Tests.App
 			Device.HandBack (Photo);
 			Assert.True (IsJpeg (Device.MediaPath (got)));
 			Assert.Same (main, Device.Current);
+
+			got = null;
+			new TakePhotoIntent (main, uri => got = uri);
+			Assert.Equal ((202, MediaStore.ActionImageCapture), (Device.LastStarted ().RequestCode, Device.LastStarted ().Intent.Action));
+			Device.HandBack (Photo);
+			Assert.True (IsJpeg (Device.MediaPath (got)));
 		}
 
 		[Fact]

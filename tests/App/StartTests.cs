@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using Android.App;
@@ -100,8 +101,20 @@ namespace Tests.App
 			Assert.Equal (new [] { "resume", "pause", "resume", "pause" }, Device.ShownOf ("analytics").Select (a => a.Split (' ') [0]));
 		}
 
+		// Under a locale that writes a decimal comma, too; the fixes end with the activity.
 		[Fact]
 		public void GrantedLocationPushesTheStoredOrFallbackPositionThenEachFix ()
+		{
+			var culture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo ("de-DE");
+			try {
+				GrantedLocation ();
+			} finally {
+				CultureInfo.CurrentCulture = culture;
+			}
+		}
+
+		static void GrantedLocation ()
 		{
 			using var host = new AppHost ();
 			var main = host.Launch (until: () => Device.Prompts.Count > 0);
@@ -123,6 +136,12 @@ namespace Tests.App
 			Assert.Contains ("setLocationFromApp('android',true,120.25,30.5,'", Pushes () [2]);
 			host.Run (() => AppHost.Shown ("toast", "您的网络存在问题,请检查网络后，重新启动"));
 			Assert.Equal (3, Pushes ().Length);
+
+			Device.LocationErrorCode = 0;
+			foreach (var activity in Device.Activities.ToList ())
+				activity.Finish ();
+			Device.RunFor (2500);
+			Assert.Equal (3, Pushes ().Length);
 		}
 
 		[Fact]
@@ -140,13 +159,18 @@ namespace Tests.App
 			Assert.Empty (Pushes ());
 		}
 
+		// Opened again once left, on a camera whose first preview size is no picture size.
 		[Fact]
 		public void TakePhotoActivityOpensTheCameraPreviewOnItsSurface ()
 		{
 			using var host = new AppHost (serve: false);
-			Device.Launch (typeof (TakePhotoActivity));
+			var first = Device.Launch (typeof (TakePhotoActivity));
 			host.Run (() => Device.ShownOf ("camera").Count == 2);
-			Assert.Equal (new [] { "open", "preview 1920x1080 on surfaceView1" }, Device.ShownOf ("camera"));
+			first.Finish ();
+			Device.PreviewSizes = new [] { (1440, 1080), (1280, 720) };
+			Device.Launch (typeof (TakePhotoActivity));
+			host.Run (() => Device.ShownOf ("camera").Count == 4);
+			Assert.Equal (new [] { "open", "preview 1920x1080 on surfaceView1", "open", "preview 1440x1080 on surfaceView1" }, Device.ShownOf ("camera"));
 		}
 	}
 }

@@ -1,5 +1,9 @@
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using StandIn;
@@ -72,6 +76,40 @@ namespace Tests.App
 			Assert.Equal (new [] { "下载失败!" }, Device.ShownOf ("toast"));
 			Assert.Empty (Device.ShownOf ("intent"));
 			Assert.Empty (Device.Dialogs);
+		}
+
+		// The user cancels while the download waits for the network: nothing is installed.
+		[Fact]
+		public void ACancelledDownloadInstallsNothing ()
+		{
+			var port = new TcpListener (IPAddress.Loopback, 0);
+			port.Start ();
+			var url = $"http://localhost:{((IPEndPoint) port.LocalEndpoint).Port}/";
+			port.Stop ();
+			using var listener = new HttpListener ();
+			listener.Prefixes.Add (url);
+			listener.Start ();
+			using var rest = new ManualResetEventSlim ();
+			var serving = Task.Run (() => {
+				var response = listener.GetContext ().Response;
+				response.ContentLength64 = 4096;
+				response.OutputStream.Write (new byte [2048]);
+				response.OutputStream.Flush ();
+				rest.Wait ();
+				response.OutputStream.Write (new byte [2048]);
+				response.Close ();
+			});
+			using var host = new AppHost (site => {
+				var json = Path.Combine (site, "version.json");
+				File.WriteAllText (json, File.ReadAllText (json).Replace ("\"version\": 1", "\"version\": 2").Replace ("http://localhost:8090/talvario.apk", url + "talvario.apk"));
+			});
+			Assert.True (Prompted (host).ClickButton (DialogButtonType.Positive));
+			host.Run (() => AppHost.Shown ("progress", "正在下载升级包 50%"));
+			Assert.True (Device.TopDialog.ClickButton (DialogButtonType.Negative));
+			rest.Set ();
+			serving.Wait ();
+			host.Run (() => AppHost.Shown ("toast", "下载"));
+			Assert.Empty (Device.ShownOf ("intent"));
 		}
 
 		// The market page (205) comes back, then a photo's result (204).

@@ -63,7 +63,13 @@ namespace Android.App
 				cancelable = true;
 		}
 
-		public void Cancel () => Dismiss ();
+		public event EventHandler CancelEvent;
+
+		public void Cancel ()
+		{
+			Dismiss ();
+			CancelEvent?.Invoke (this, EventArgs.Empty);
+		}
 
 		// The Back key: a cancelable dialog is cancelled.
 		public void OnBackPressed ()

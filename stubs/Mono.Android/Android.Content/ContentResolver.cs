@@ -1,7 +1,9 @@
 // Stand-in for Android's content resolver and system services: the media provider
 // (content://media/external/<kind>/media[/<id>]) is the stand-in device's media store, whose rows
-// have the columns _id, _data (the file's path), _display_name and _size; other authorities have no
-// provider here. GetSystemService gives the connectivity service and the layout inflater.
+// have the columns _id, _data (the file's path), _display_name and _size; the media documents
+// provider (content://com.android.providers.media.documents/document/<kind>:<id>, what the system's
+// file picker hands back) serves the same files with no path (_data null); other authorities have
+// no provider here. GetSystemService gives the connectivity service and the layout inflater.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -49,18 +51,29 @@ namespace Android.Content
 			return Device.AddMedia (kind, path);
 		}
 
-		// The row of a media file (an item URI, or a collection with the selection "_id=?"): none if
-		// there is no such file; null for a URI that no provider serves.
+		// The media store's item that a media document is; null for another URI.
+		static Android.Net.Uri MediaDocument (Android.Net.Uri uri)
+		{
+			if (uri.Authority != "com.android.providers.media.documents" || !Android.Provider.DocumentsContract.IsDocumentUri (null, uri))
+				return null;
+			return Android.Net.Uri.Parse ("content://media/external/files/media/" + Android.Provider.DocumentsContract.GetDocumentId (uri).Split (':').Last ());
+		}
+
+		// The row of a media file (an item URI, a media document, or a collection with the selection
+		// "_id=?"): none if there is no such file; null for a URI that no provider serves.
 		public ICursor Query (Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder)
 		{
-			if (uri.Scheme != "content" || uri.Authority != "media")
+			var document = MediaDocument (uri);
+			if (document == null && (uri.Scheme != "content" || uri.Authority != "media"))
 				return null;
 			projection ??= columns;
 			var unknown = projection.FirstOrDefault (c => !columns.Contains (c));
 			if (unknown != null)
 				throw new ArgumentException ("java.lang.IllegalArgumentException: Invalid column " + unknown);
 			IEnumerable<Android.Net.Uri> items;
-			if (MediaKind (uri) == null)
+			if (document != null)
+				items = new [] { document };
+			else if (MediaKind (uri) == null)
 				items = new [] { uri };
 			else if (selection == "_id=?" && selectionArgs?.Length == 1)
 				items = new [] { Android.Net.Uri.WithAppendedPath (uri, selectionArgs [0]) };
@@ -73,13 +86,28 @@ namespace Android.Content
 					continue;
 				var row = new Dictionary<string, string> {
 					["_id"] = item.LastPathSegment,
-					["_data"] = path,
+					["_data"] = document == null ? path : null,
 					["_display_name"] = Path.GetFileName (path),
 					["_size"] = File.Exists (path) ? new FileInfo (path).Length.ToString () : "0",
 				};
 				cursor.AddRow (projection.Select (c => row [c]).ToArray ());
 			}
 			return cursor;
+		}
+
+		public Stream OpenInputStream (Android.Net.Uri uri)
+		{
+			var path = Device.MediaPath (MediaDocument (uri) ?? uri);
+			if (path == null || !File.Exists (path))
+				throw new FileNotFoundException ("java.io.FileNotFoundException: No content provider: " + uri);
+			return File.OpenRead (path);
+		}
+
+		// The MIME type of the file, by its extension.
+		public string GetType (Android.Net.Uri url)
+		{
+			var path = Device.MediaPath (MediaDocument (url) ?? url);
+			return path == null ? null : Android.Webkit.MimeTypeMap.Singleton.GetMimeTypeFromExtension (Path.GetExtension (path).TrimStart ('.').ToLowerInvariant ());
 		}
 	}
 

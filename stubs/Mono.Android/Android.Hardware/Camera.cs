@@ -1,6 +1,7 @@
-// Stand-in for Android's camera (android.hardware.Camera): the stand-in device's back camera, its
-// parameters (the preview sizes it supports, the sizes and format asked for) and its preview on a
-// surface, shown as "camera: ...".
+// Stand-in for Android's camera (android.hardware.Camera): the stand-in device's back camera, which
+// one client at a time opens until it releases it, its parameters (the preview and picture sizes
+// that the device supports, the sizes and format asked for; others fail) and its preview on a
+// surface that exists, shown as "camera: ...".
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,8 +15,10 @@ namespace Android.Hardware
 	[Register ("android/hardware/Camera", DoNotGenerateAcw = true)]
 	public partial class Camera : Java.Lang.Object
 	{
+		internal static bool InUse;
 		Parameters parameters;
 		ISurfaceHolder display;
+		bool previewing;
 
 		Camera ()
 		{
@@ -24,20 +27,48 @@ namespace Android.Hardware
 
 		public static Camera Open ()
 		{
+			if (InUse)
+				throw new InvalidOperationException ("java.lang.RuntimeException: Fail to connect to camera service");
+			InUse = true;
 			Device.Show ("camera", "open");
 			return new Camera ();
 		}
 
+		public void Release ()
+		{
+			previewing = false;
+			InUse = false;
+		}
+
 		public Parameters GetParameters () => parameters.Copy ();
 
-		public void SetParameters (Parameters parameters) => this.parameters = parameters.Copy ();
+		public void SetParameters (Parameters parameters)
+		{
+			if (!Supported (parameters.SupportedPreviewSizes, parameters.PreviewSize) || !Supported (parameters.SupportedPictureSizes, parameters.PictureSize))
+				throw new InvalidOperationException ("java.lang.RuntimeException: setParameters failed");
+			this.parameters = parameters.Copy ();
+		}
 
-		public void SetPreviewDisplay (ISurfaceHolder holder) => display = holder;
+		static bool Supported (IList<Size> sizes, Size size) => sizes.Any (s => s.Width == size.Width && s.Height == size.Height);
+
+		// A holder whose surface is not made yet takes nothing: the preview then shows nowhere.
+		public void SetPreviewDisplay (ISurfaceHolder holder)
+		{
+			display = (holder as SurfaceView.SurfaceHolder)?.Created == true ? holder : null;
+			ShowPreview ();
+		}
 
 		public void StartPreview ()
 		{
+			previewing = true;
+			ShowPreview ();
+		}
+
+		void ShowPreview ()
+		{
 			var size = parameters.PreviewSize;
-			Device.Show ("camera", $"preview {size.Width}x{size.Height}" + (display == null ? "" : " on " + display));
+			if (previewing && display != null)
+				Device.Show ("camera", $"preview {size.Width}x{size.Height} on {display}");
 		}
 
 		public interface IPictureCallback : IJavaObject
@@ -73,8 +104,10 @@ namespace Android.Hardware
 
 			public ImageFormatType PictureFormat { get; set; } = ImageFormatType.Jpeg;
 
-			// What the stand-in camera can show.
-			public IList<Size> SupportedPreviewSizes => new [] { (1920, 1080), (1280, 720), (640, 480) }.Select (s => new Size (camera, s.Item1, s.Item2)).ToList ();
+			// What the stand-in device's camera can show and take.
+			public IList<Size> SupportedPreviewSizes => Device.PreviewSizes.Select (s => new Size (camera, s.Width, s.Height)).ToList ();
+
+			public IList<Size> SupportedPictureSizes => Device.PictureSizes.Select (s => new Size (camera, s.Width, s.Height)).ToList ();
 
 			internal Size PreviewSize { get; private set; }
 

@@ -1,5 +1,5 @@
 // Stand-in for Android's media recorder and player: the recorder keeps Android's order of calls
-// (source, format, output file and encoder, prepare, start, stop; another order throws) and records
+// (source, format, output file and encoder, prepare, start, stop, release; another order throws) and records
 // what the stand-in device's microphone hears, silence, at the bit rate asked for; the player plays a
 // file. Both are shown as "media: ...". Without the right to record audio, the source fails.
 using System;
@@ -32,7 +32,7 @@ namespace Android.Media
 	[Register ("android/media/MediaRecorder", DoNotGenerateAcw = true)]
 	public partial class MediaRecorder : Java.Lang.Object
 	{
-		enum State { Initial, Initialized, Configured, Prepared, Recording }
+		enum State { Initial, Initialized, Configured, Prepared, Recording, Released }
 
 		State state;
 		string path;
@@ -103,6 +103,9 @@ namespace Android.Media
 			state = State.Initial;
 			Device.Show ("media", $"recorded {seconds:0.0} s to {path}");
 		}
+
+		// Frees the recorder: no call works after it.
+		public void Release () => state = State.Released;
 	}
 
 	[Register ("android/media/MediaPlayer", DoNotGenerateAcw = true)]

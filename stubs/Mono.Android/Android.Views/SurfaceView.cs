@@ -42,8 +42,11 @@ namespace Android.Views
 
 		public ISurfaceHolder Holder { get; }
 
-		sealed class SurfaceHolder : Java.Lang.Object, ISurfaceHolder
+		internal sealed class SurfaceHolder : Java.Lang.Object, ISurfaceHolder
 		{
+			// Whether the surface is made.
+			internal bool Created;
+
 			readonly SurfaceView view;
 			readonly List<ISurfaceHolderCallback> callbacks = new List<ISurfaceHolderCallback> ();
 
@@ -58,6 +61,7 @@ namespace Android.Views
 			{
 				callbacks.Add (callback);
 				Device.Post (() => {
+					Created = true;
 					callback.SurfaceCreated (this);
 					callback.SurfaceChanged (this, Android.Graphics.Format.Rgba8888, Width, Height);
 				});

@@ -36,6 +36,8 @@ namespace StandIn
 		// Permissions that the user denied at a prompt (the system then lets the app say why it asks).
 		public static readonly HashSet<string> Denied = new HashSet<string> ();
 		public static string DataDir = Path.Combine (Path.GetTempPath (), "android-device");
+		// The back camera's preview and picture sizes (width, height), in the camera's order.
+		public static (int Width, int Height)[] PreviewSizes, PictureSizes;
 
 		// What the app shows, in order, as "kind: text".
 		public static readonly List<string> Shown = new List<string> ();
@@ -91,6 +93,9 @@ namespace StandIn
 			LocationErrorCode = 0;
 			Latitude = 22.543099;
 			Longitude = 114.057868;
+			PreviewSizes = new [] { (1920, 1080), (1280, 720), (640, 480) };
+			PictureSizes = new [] { (4000, 3000), (1920, 1080), (1280, 720), (640, 480) };
+			Android.Hardware.Camera.InUse = false;
 			DataDir = dataDir ?? DataDir;
 			Directory.CreateDirectory (DataDir);
 			manifest = null;

@@ -57,6 +57,33 @@ namespace Com.Amap.Api.Location {
 			}
 		}
 
+		static Delegate cb_onDestroy;
+#pragma warning disable 0169
+		static Delegate GetOnDestroyHandler ()
+		{
+			if (cb_onDestroy == null)
+				cb_onDestroy = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_OnDestroy);
+			return cb_onDestroy;
+		}
+
+		static void n_OnDestroy (IntPtr jnienv, IntPtr native__this)
+		{
+			var __this = global::Java.Lang.Object.GetObject<global::Com.Amap.Api.Location.AMapLocationClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			__this.OnDestroy ();
+		}
+#pragma warning restore 0169
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.amap.api.location']/class[@name='AMapLocationClient']/method[@name='onDestroy' and count(parameter)=0]"
+		[Register ("onDestroy", "()V", "GetOnDestroyHandler")]
+		public virtual unsafe void OnDestroy ()
+		{
+			const string __id = "onDestroy.()V";
+			try {
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, null);
+			} finally {
+			}
+		}
+
 		static Delegate cb_setLocationListener_Lcom_amap_api_location_AMapLocationListener_;
 #pragma warning disable 0169
 		static Delegate GetSetLocationListener_Lcom_amap_api_location_AMapLocationListener_Handler ()

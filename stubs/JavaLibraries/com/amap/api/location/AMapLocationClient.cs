@@ -1,9 +1,7 @@
 // Stand-in for the location SDK's AMapLocationClient (a Java class): once started, it takes a fix
 // from the host's location setting (Device.Latitude/Longitude, or Device.LocationErrorCode) at the
-// option's interval and hands it to the listener on the UI thread. It stops when the activity that
-// it was made with has left the device.
+// option's interval and hands it to the listener on the UI thread, until it is destroyed.
 using System.Threading;
-using Android.App;
 using Android.Content;
 using StandIn;
 
@@ -40,14 +38,19 @@ namespace com.amap.api.location
 			timer = new Timer (_ => Device.Post (Locate), null, 0, interval);
 		}
 
+		public void onDestroy ()
+		{
+			timer?.Dispose ();
+			timer = null;
+			listener = null;
+			Device.Show ("location", "destroy");
+		}
+
 		// On the UI thread: one fix to the listener.
 		void Locate ()
 		{
-			if (context is Activity activity && !Device.Activities.Contains (activity)) {
-				timer?.Dispose ();
-				timer = null;
+			if (timer == null)
 				return;
-			}
 			var fix = new AMapLocation (Device.LocationErrorCode, Device.Latitude, Device.Longitude);
 			if (fix.ToString () != last)
 				Device.Show ("location", "fix " + (last = fix.ToString ()));
