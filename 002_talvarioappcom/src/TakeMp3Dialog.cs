@@ -55,7 +55,7 @@ namespace talvario.app.com
                         {
                             int columnIndex = aCursor.GetColumnIndex(MediaStore.Files.FileColumns.Data.ToString());
                             var filename = columnIndex < 0 ? null : aCursor.GetString(columnIndex);
-                            var data = filename != null ? File.ReadAllBytes(filename) : TakePictureDialog.ReadAllBytes(main, aUri);
+                            var data = TakePictureDialog.ReadAllBytes(main, aUri, filename);
                             filename = filename ?? "." + MimeTypeMap.Singleton.GetExtensionFromMimeType(main.ContentResolver.GetType(aUri));
                             using (WebService service = new WebService())
                             {

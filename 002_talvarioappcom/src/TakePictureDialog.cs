@@ -110,7 +110,7 @@ namespace talvario.app.com
                 {
                     var filepath = GetPath(main, pathForInput);
 
-                    byte[] bytes = filepath != null ? System.IO.File.ReadAllBytes(filepath) : ReadAllBytes(main, pathForInput);
+                    byte[] bytes = ReadAllBytes(main, pathForInput, filepath);
                     main.RunOnUiThread(() =>
                     {
                         mToast = Android.Widget.Toast.MakeText(main, $"正在上传图片,大小({bytes.Length / 1024}K)", Android.Widget.ToastLength.Long);
@@ -263,10 +263,14 @@ namespace talvario.app.com
             return null;
         }
         /// <summary>
-        /// 读取Uri的内容(没有文件路径时)
+        /// 读取文件,没有文件路径时读取Uri的内容
         /// </summary>
-        public static byte[] ReadAllBytes(Context context, global::Android.Net.Uri uri)
+        public static byte[] ReadAllBytes(Context context, global::Android.Net.Uri uri, string path)
         {
+            if (path != null)
+            {
+                return File.ReadAllBytes(path);
+            }
             using (var stream = context.ContentResolver.OpenInputStream(uri))
             using (var memory = new MemoryStream())
             {

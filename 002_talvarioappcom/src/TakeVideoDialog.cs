@@ -43,7 +43,7 @@ namespace talvario.app.com
             }
             // The camera app returns the recorded video's content URI.
             var filename = TakePictureDialog.GetPath(main, intent.Data);
-            var data = filename != null ? File.ReadAllBytes(filename) : TakePictureDialog.ReadAllBytes(main, intent.Data);
+            var data = TakePictureDialog.ReadAllBytes(main, intent.Data, filename);
             filename = filename ?? "." + Android.Webkit.MimeTypeMap.Singleton.GetExtensionFromMimeType(main.ContentResolver.GetType(intent.Data));
             using (WebService service = new WebService())
             {

@@ -18,10 +18,10 @@ namespace Tests.App
 		const string Prompt = "版本重大更新，请选择下载";
 		const string Install = "android.intent.action.VIEW content://com.milavio.modulemain.myprovider/download/jtzs.apk application/vnd.android.package-archive";
 
-		// The server offers version 2 (the app is 1), with or without its APK.
-		static AppHost Newer (bool apk = true) => new AppHost (site => {
+		// The server offers version 2 (the app is 1), with or without its APK, or another download link.
+		static AppHost Newer (bool apk = true, string link = "http://localhost:8090/talvario.apk") => new AppHost (site => {
 			var json = Path.Combine (site, "version.json");
-			File.WriteAllText (json, File.ReadAllText (json).Replace ("\"version\": 1", "\"version\": 2"));
+			File.WriteAllText (json, File.ReadAllText (json).Replace ("\"version\": 1", "\"version\": 2").Replace ("http://localhost:8090/talvario.apk", link));
 			if (!apk)
 				File.Delete (Path.Combine (site, "talvario.apk"));
 		});
@@ -99,10 +99,7 @@ namespace Tests.App
 				response.OutputStream.Write (new byte [2048]);
 				response.Close ();
 			});
-			using var host = new AppHost (site => {
-				var json = Path.Combine (site, "version.json");
-				File.WriteAllText (json, File.ReadAllText (json).Replace ("\"version\": 1", "\"version\": 2").Replace ("http://localhost:8090/talvario.apk", url + "talvario.apk"));
-			});
+			using var host = Newer (link: url + "talvario.apk");
 			Assert.True (Prompted (host).ClickButton (DialogButtonType.Positive));
 			host.Run (() => AppHost.Shown ("progress", "正在下载升级包 50%"));
 			Assert.True (Device.TopDialog.ClickButton (DialogButtonType.Negative));
