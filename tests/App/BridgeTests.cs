@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests.App
 {
-	// Issue 4's jobs: the page's bridge (AndroidJSSDK, called as the page calls it), the record
+	// The page's bridge (AndroidJSSDK, called as the page calls it), the record
 	// dialog, the page's file input and the uploads to the stand-in server.
 	public class BridgeTests
 	{

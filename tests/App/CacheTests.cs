@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests.App
 {
-	// Issue 5's web cache: the cache database that WebViewEx joins, copied from the app's assets,
+	// The web cache: the cache database that WebViewEx joins, copied from the app's assets,
 	// updated from the server and answering the WebView's requests.
 	public class CacheTests
 	{

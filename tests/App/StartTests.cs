@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests.App
 {
-	// Issue 3's jobs: the start, Back, the lifecycle, the location, the permission helper and the
+	// The start, Back, the lifecycle, the location, the permission helper and the
 	// camera preview, through MainActivity as the launcher starts it.
 	public class StartTests
 	{

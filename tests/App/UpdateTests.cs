@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests.App
 {
-	// Issue 5's app update: AppUpdateEx's prompt with its market and direct-download buttons, and
+	// The app update: AppUpdateEx's prompt with its market and direct-download buttons, and
 	// downLoadApk's download and install.
 	public class UpdateTests
 	{
