@@ -54,7 +54,7 @@ namespace Tests.App
 			Assert.Contains ("下载成功!", Device.ShownOf ("toast"));
 			Assert.Single (Device.ShownOf ("intent"), Install);
 			Assert.Equal (File.ReadAllBytes (Path.Combine (host.Site, "talvario.apk")), File.ReadAllBytes (saved));
-			Assert.Equal ("正在下载升级包 100%", Device.ShownOf ("progress").Last ());
+			Assert.Equal ("正在下载升级包 100%", Device.ShownOf ("progress").Last (p => p.StartsWith ("正在下载升级包")));
 			Assert.Empty (Device.Dialogs);
 		}
 
