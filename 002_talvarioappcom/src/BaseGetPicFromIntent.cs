@@ -168,8 +168,7 @@ namespace talvario.app.com
             if (be <= 0)
                 be = 1;
             newOpts.InSampleSize = be;
-            var demp = BitmapFactory.DecodeFile(srcPath, newOpts);
-            return compressImage(demp);
+            return compressImage(BitmapFactory.DecodeFile(srcPath, newOpts));
         }
         static Bitmap compressImage(Bitmap image)
         {
@@ -208,9 +207,9 @@ namespace talvario.app.com
             if (be <= 0)
                 be = 1;
             newOpts.InSampleSize = be;
-            var demp = BitmapFactory.DecodeFile(srcPath, newOpts);
+            bitmap = BitmapFactory.DecodeFile(srcPath, newOpts);
             MemoryStream os = new MemoryStream();
-            demp.Compress(Bitmap.CompressFormat.Jpeg, 80, os);
+            bitmap.Compress(Bitmap.CompressFormat.Jpeg, 80, os);
             return os.ToArray();
         }
     }

@@ -37,7 +37,7 @@ namespace talvario.app.com
 
         private void less23()
         {
-            if ((int)Android.OS.Build.VERSION.SdkInt < 23)
+            if (Android.OS.Build.VERSION.SdkInt < BuildVersionCodes.M)
             {
                 haspermissions = topermissions.Where(p => PermissionChecker.CheckSelfPermission(main, p) == (int)Permission.Granted).ToList();
                 excute();
@@ -57,7 +57,7 @@ namespace talvario.app.com
 
         private void large23()
         {
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
+            if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.M)
             {
                 haspermissions = topermissions.Where(p => ContextCompat.CheckSelfPermission(main, p) == Permission.Granted).ToList();
                 excute();

@@ -72,7 +72,7 @@ namespace talvario.app.com
             mParameters01.PictureFormat = ImageFormatType.Jpeg;
             // The first supported preview size is used for the preview, and for the picture size
             // when the camera supports it as one; else its first picture size is used.
-            Camera.Size size = mParameters01.SupportedPreviewSizes[0]; ;
+            Camera.Size size = mParameters01.SupportedPreviewSizes[0];
             Camera.Size picture = mParameters01.SupportedPictureSizes.FirstOrDefault(p => p.Width == size.Width && p.Height == size.Height) ?? mParameters01.SupportedPictureSizes[0];
             mParameters01.SetPreviewSize(size.Width, size.Height);//预览尺寸
             mParameters01.SetPictureSize(picture.Width, picture.Height);//照片尺寸

@@ -35,20 +35,19 @@ namespace talvario.app.com
         {
             Intent openCameraIntent = new Intent(Android.Provider.MediaStore.ActionImageCapture);
             Android.Net.Uri saveUri = null;
-            if ((int)Build.VERSION.SdkInt >= 24)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.N)
             {
-                ContentValues Vvalues = new ContentValues(1);
-                Vvalues.Put(MediaStore.Files.FileColumns.Data, picFile.AbsolutePath);
-                saveUri = main.ContentResolver.Insert(MediaStore.Images.Media.ExternalContentUri, Vvalues);
+                ContentValues values = new ContentValues(1);
+                values.Put(MediaStore.Files.FileColumns.Data, picFile.AbsolutePath);
+                saveUri = main.ContentResolver.Insert(MediaStore.Images.Media.ExternalContentUri, values);
             }
             else
             {
                 saveUri = Android.Net.Uri.FromFile(picFile);
             }
 
-            // "output" is the value of MediaStore.ExtraOutput. The camera app writes the full-size
-            // image to saveUri.
-            openCameraIntent.PutExtra("output", saveUri);
+            // The camera app writes the full-size image to saveUri.
+            openCameraIntent.PutExtra(MediaStore.ExtraOutput, saveUri);
    
             return openCameraIntent;
         }

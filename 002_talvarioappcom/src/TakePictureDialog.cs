@@ -43,7 +43,7 @@ namespace talvario.app.com
             this.main = main;
             this.callback = callback;
 
-            var request = new MyRequestPermission(main, new string[] { Android.Manifest.Permission.Camera, Android.Manifest.Permission.WriteExternalStorage, Android.Manifest.Permission.ReadExternalStorage }, () =>
+            new MyRequestPermission(main, new string[] { Android.Manifest.Permission.Camera, Android.Manifest.Permission.WriteExternalStorage, Android.Manifest.Permission.ReadExternalStorage }, () =>
               {
                   Choose();
               });
@@ -201,7 +201,7 @@ namespace talvario.app.com
         /// <returns></returns>
         public static string GetPath(Context context, global::Android.Net.Uri uri)
         {
-            if ((int)Build.VERSION.SdkInt >= 19 && DocumentsContract.IsDocumentUri(context, uri))
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Kitkat && DocumentsContract.IsDocumentUri(context, uri))
             {
                 if (isExternalStorageDocument(uri))
                 {

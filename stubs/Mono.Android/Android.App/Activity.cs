@@ -134,6 +134,7 @@ namespace Android.OS
 
 	public enum BuildVersionCodes
 	{
+		Kitkat = 19,
 		Lollipop = 21,
 		LollipopMr1 = 22,
 		M = 23,
