@@ -9,7 +9,7 @@ namespace Tests.App
 	// updated from the server and answering the WebView's requests.
 	public class CacheTests
 	{
-		static readonly string Asset = Path.Combine (AppHost.Repo, "002_talvarioappcom", "Assets", "cache.db");
+		static readonly string Asset = Path.Combine (AppHost.Repo, "talvario.app.com", "Assets", "cache.db");
 
 		static bool Same (string a, string b)
 		{
